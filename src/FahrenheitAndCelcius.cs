@@ -23,22 +23,22 @@ namespace FahrenheitAndCelcius
             [HarmonyPrefix]
             public static bool Prefix(ref string __result, ref float celsiusTemp, string format = "F1")
             {
-                var fTemp = GenTemperature.CelsiusTo(celsiusTemp, Prefs.TemperatureMode);
+                var displayTemp = GenTemperature.CelsiusTo(celsiusTemp, Prefs.TemperatureMode);
                 switch (Prefs.TemperatureMode)
                 {
                     case TemperatureDisplayMode.Celsius:
                         // The bracketed Fahrenheit value is rebuilt from the Celsius reading; for
                         // example 25C gives 25 * 1.8 + 32 = 77.0F.
-                        __result = fTemp.ToString(format) + "C [" + (fTemp * 1.8f + 32f).ToString(format) + "F]";
+                        __result = displayTemp.ToString(format) + "C [" + (displayTemp * 1.8f + 32f).ToString(format) + "F]";
                         break;
                     case TemperatureDisplayMode.Fahrenheit:
                         // Converts the Fahrenheit reading back to Celsius using a double factor,
                         // so the bracketed value is a double rather than a float; for example 212F
                         // gives (212 - 32) * 0.5556 = 100.0C.
-                        __result = fTemp.ToString(format) + "F [" + ((fTemp - 32f) * 0.5555555555555556).ToString(format) + "C]";
+                        __result = displayTemp.ToString(format) + "F [" + ((displayTemp - 32f) * 0.5555555555555556).ToString(format) + "C]";
                         break;
                     case TemperatureDisplayMode.Kelvin:
-                        __result = fTemp.ToString(format) + "K";
+                        __result = displayTemp.ToString(format) + "K";
                         break;
                     default:
                         // Any display mode other than these three throws instead of returning
@@ -58,19 +58,19 @@ namespace FahrenheitAndCelcius
             [HarmonyPrefix]
             public static bool Prefix(ref string __result, ref float celsiusTemp, string format = "F1")
             {
-                var fTemp = GenTemperature.CelsiusToOffset(celsiusTemp, Prefs.TemperatureMode);
+                var displayTemp = GenTemperature.CelsiusToOffset(celsiusTemp, Prefs.TemperatureMode);
                 switch (Prefs.TemperatureMode)
                 {
                     case TemperatureDisplayMode.Celsius:
                         // A difference scales by 1.8 with no +32 shift, so a 10C rise shows as
                         // 18F.
-                        __result = fTemp.ToString(format) + "C [" + (fTemp * 1.8f).ToString(format) + "F]";
+                        __result = displayTemp.ToString(format) + "C [" + (displayTemp * 1.8f).ToString(format) + "F]";
                         break;
                     case TemperatureDisplayMode.Fahrenheit:
-                        __result = fTemp.ToString(format) + "F [" + (fTemp / 1.8f).ToString(format) + "C]";
+                        __result = displayTemp.ToString(format) + "F [" + (displayTemp / 1.8f).ToString(format) + "C]";
                         break;
                     case TemperatureDisplayMode.Kelvin:
-                        __result = fTemp.ToString(format) + "K";
+                        __result = displayTemp.ToString(format) + "K";
                         break;
                     default:
                         throw new InvalidOperationException();
